@@ -82,9 +82,13 @@ namespace StartMenuSorter
 		
         private void setVariables()
         {
-            userStartMenuFolder       = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
+            // The environment variables USER_START_MENU, ALL_USERS_START_MENU and
+            // START_MENU_BACKUPS, when set, take the place of these folders.
+            userStartMenuFolder       = Environment.GetEnvironmentVariable("USER_START_MENU") ?? Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
             
-            allUsersStartMenuFolder   = Environment.GetFolderPath(Environment.SpecialFolder.CommonStartMenu);
+            allUsersStartMenuFolder   = Environment.GetEnvironmentVariable("ALL_USERS_START_MENU") ?? Environment.GetFolderPath(Environment.SpecialFolder.CommonStartMenu);
+            
+            startMenuBackupsFolder    = Environment.GetEnvironmentVariable("START_MENU_BACKUPS") ?? startMenuBackupsFolder;
         }
         
         
@@ -149,10 +153,23 @@ namespace StartMenuSorter
 
     }
 
+    /// <summary>
+    /// The settings file is the program's App.config (StartMenuSorter.exe.config). A key that is
+    /// absent keeps the option's default.
+    /// </summary>
     void setOptionsFromSettingsFile()
     {
-    
-        
+        checkBoxDeleteEmptyFolders.Checked = getSetting("DeleteEmptyFolders", checkBoxDeleteEmptyFolders.Checked);
+        checkBoxOpenStartMenuFolderAfterBackup.Checked = getSetting("OpenStartMenuFolderAfterSort", checkBoxOpenStartMenuFolderAfterBackup.Checked);
+        checkBoxOverwriteExistingShorctcuts.Checked = getSetting("OverwriteExistingNestedShortcuts", checkBoxOverwriteExistingShorctcuts.Checked);
+        isGamer = getSetting("IsGamer", isGamer);
+        isDeveloper = getSetting("IsDeveloper", isDeveloper);
+    }
+
+    bool getSetting(String key, bool defaultValue)
+    {
+        String value = System.Configuration.ConfigurationManager.AppSettings[key];
+        return (value == null) ? defaultValue : Convert.ToBoolean(value);
     }
 
 
@@ -650,10 +667,10 @@ namespace StartMenuSorter
         {
             // The all-users menu is zipped first. Names look like
             // "allUsersStartMenuBackup-<stamp>.zip" and "userStartMenuBackup (<user>)
-            // <stamp>.zip". hh is the 12-hour clock, so 14:05:09 becomes "02-05-09". DateTime.Now
+            // <stamp>.zip". HH is the 24-hour clock, so 14:05:09 becomes "14-05-09". DateTime.Now
             // is read separately for each file, so the two stamps can differ by a second.
-            backupStartMenu(allUsersStartMenuFolder, Path.Combine(startMenuBackupsFolder, "allUsersStartMenuBackup-" + DateTime.Now.ToString(@"yyyy-MM-dd_hh-mm-ss\.\zip")));
-            backupStartMenu(userStartMenuFolder, Path.Combine(startMenuBackupsFolder, "userStartMenuBackup" + " (" + Environment.UserName + ")" + " " + DateTime.Now.ToString(@"yyyy-MM-dd_hh-mm-ss\.\zip")));
+            backupStartMenu(allUsersStartMenuFolder, Path.Combine(startMenuBackupsFolder, "allUsersStartMenuBackup-" + DateTime.Now.ToString(@"yyyy-MM-dd_HH-mm-ss\.\zip")));
+            backupStartMenu(userStartMenuFolder, Path.Combine(startMenuBackupsFolder, "userStartMenuBackup" + " (" + Environment.UserName + ")" + " " + DateTime.Now.ToString(@"yyyy-MM-dd_HH-mm-ss\.\zip")));
 
             MessageBox.Show("Start Menu Backup Completed Successfully.", "Start Menu Backup Completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         } 
@@ -666,8 +683,8 @@ namespace StartMenuSorter
             if (Directory.Exists(startMenuBackupsFolder))
             {
                 
-                backupStartMenu(allUsersStartMenuFolder, Path.Combine(startMenuBackupsFolder, "allUsersStartMenuBackup-" + DateTime.Now.ToString(@"yyyy-MM-dd_hh-mm-ss\.\zip")));
-                backupStartMenu(userStartMenuFolder, Path.Combine(startMenuBackupsFolder, "userStartMenuBackup" + " (" + Environment.UserName + ")" + " " + DateTime.Now.ToString(@"yyyy-MM-dd_hh-mm-ss\.\zip")));
+                backupStartMenu(allUsersStartMenuFolder, Path.Combine(startMenuBackupsFolder, "allUsersStartMenuBackup-" + DateTime.Now.ToString(@"yyyy-MM-dd_HH-mm-ss\.\zip")));
+                backupStartMenu(userStartMenuFolder, Path.Combine(startMenuBackupsFolder, "userStartMenuBackup" + " (" + Environment.UserName + ")" + " " + DateTime.Now.ToString(@"yyyy-MM-dd_HH-mm-ss\.\zip")));
     
                 MessageBox.Show("Start Menu Backup Completed Successfully.", "Start Menu Backup Completed Successfully", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);   
             }
