@@ -249,15 +249,14 @@ namespace StartMenuSorter.Tests
                     programs[category.Text] = category.Nodes.Cast<TreeNode>().Select(node => node.Text).ToList();
                 }
             });
-            Func<string, List<string>> names = category => programs[category];
 
             CollectionAssert.AreEqual(new[] { "Multimedia", "Utilities", "Backup", "Maintenance", "Browsers", "Email", "Administration", "Games", "Development" },
                                       categories);
-            CollectionAssert.Contains(names("Games"), "Steam");
-            CollectionAssert.Contains(names("Browsers"), "Mozilla Firefox");
-            CollectionAssert.AreEqual(new[] { "Mozilla Thunderbird" }, names("Email"));
-            CollectionAssert.DoesNotContain(names("Administration"), "");
-            Assert.AreEqual(1, names("Multimedia").Count(name => name == "Kodi"));
+            CollectionAssert.Contains(programs["Games"], "Steam");
+            CollectionAssert.Contains(programs["Browsers"], "Mozilla Firefox");
+            CollectionAssert.AreEqual(new[] { "Mozilla Thunderbird" }, programs["Email"]);
+            CollectionAssert.DoesNotContain(programs["Administration"], "");
+            Assert.AreEqual(1, programs["Multimedia"].Count(name => name == "Kodi"));
         }
 
         [Test]
