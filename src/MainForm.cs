@@ -110,9 +110,11 @@ namespace StartMenuSorter
 	    /// </summary>
 	    public bool IsCurrentOSContains(string name)
          {
-             RegistryKey currentOsRegKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion");
-             string osName = (string)currentOsRegKey.GetValue("ProductName");
-             return osName.Contains(name);
+             using (RegistryKey currentOsRegKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion"))
+             {
+                 string osName = (string)currentOsRegKey.GetValue("ProductName");
+                 return osName.Contains(name);
+             }
          }
 	   
      public bool IsWindows8Dot1()
@@ -546,12 +548,16 @@ namespace StartMenuSorter
                                           startMenu + @"\" + categoryFolder + @"\" + program + ".lnk");
         }
 
-        categoryFolder = "Administration";
-        String[] linkAdministrationRules = folderRuleSetup.getLinkRules(categoryFolder);
-        
-        foreach (var program in linkAdministrationRules ) {
-            moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
-                                          startMenu + @"\" + categoryFolder + @"\" + program + ".lnk");
+        // createFolders makes the Administration folder for administrators only.
+        if (isAdministrator())
+        {
+            categoryFolder = "Administration";
+            String[] linkAdministrationRules = folderRuleSetup.getLinkRules(categoryFolder);
+            
+            foreach (var program in linkAdministrationRules ) {
+                moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
+                                              startMenu + @"\" + categoryFolder + @"\" + program + ".lnk");
+            }
         }
         
       
@@ -677,10 +683,11 @@ namespace StartMenuSorter
         else 
         {
             // CreateDirectory throws rather than returning on failure, so the check below only
-            // sees a folder that exists or was just created.
+            // sees a folder that exists or was just created, and tests the free space again.
             System.IO.Directory.CreateDirectory(startMenuBackupsFolder);
             
-            if (Directory.Exists(startMenuBackupsFolder))
+            if (Directory.Exists(startMenuBackupsFolder)
+            && (getFreeDiskSpace(Path.GetPathRoot(startMenuBackupsFolder)) > 10000))
             {
                 
                 backupStartMenu(allUsersStartMenuFolder, Path.Combine(startMenuBackupsFolder, "allUsersStartMenuBackup-" + DateTime.Now.ToString(@"yyyy-MM-dd_HH-mm-ss\.\zip")));
@@ -690,7 +697,7 @@ namespace StartMenuSorter
             }
             else 
             {
-                MessageBox.Show("Start Menu Backup Failed. Unable to create backup folder.", "Start Menu Backup Failed", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("Start Menu Backup Failed. Unable to create backup folder or not enough free disk space.", "Start Menu Backup Failed", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -126,15 +127,37 @@ namespace StartMenuSorter.Tests
             Assert.IsTrue(Directory.Exists(backups));
         }
 
+        [DllImport("libc")]
+        static extern int seteuid(uint uid);
+
+        [DllImport("libc")]
+        static extern int chmod(string path, uint mode);
+
         [Test]
         public void SortUserStartMenu()
         {
+            // A user who is no administrator (here nobody, for Mono) gets no Administration folder,
+            // and its shortcuts stay where they are.
+            shortcut(Path.Combine(user, "Windows Update.lnk"));
+            start();
+            chmod(user, Convert.ToUInt32("777", 8));
+            seteuid(65534);
+            try
+            {
+                CollectionAssert.Contains(click("buttonSortUserStartMenu"), "Sorting Complete");
+            }
+            finally
+            {
+                seteuid(0);
+            }
+            Assert.IsTrue(File.Exists(Path.Combine(user, "Windows Update.lnk")));
+            Assert.IsFalse(Directory.Exists(Path.Combine(user, "Administration")));
+
             shortcut(Path.Combine(user, "Steam", "Steam.lnk"));
             shortcut(Path.Combine(user, "VideoLAN", "VLC media player.lnk"));
             shortcut(Path.Combine(user, "Mozilla Firefox.lnk"));
             shortcut(Path.Combine(user, "Spotify.lnk"));
             shortcut(Path.Combine(user, "No Rule Knows This.lnk"));
-            start();
             CollectionAssert.Contains(click("buttonSortUserStartMenu"), "Sorting Complete");
             Assert.IsTrue(File.Exists(Path.Combine(user, "Games", "Steam", "Steam.lnk")));
             Assert.IsTrue(File.Exists(Path.Combine(user, "Multimedia", "VideoLAN", "VLC media player.lnk")));
