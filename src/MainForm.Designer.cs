@@ -15,7 +15,7 @@ namespace StartMenuSorter
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.ToolTip toolTipMain;
         private System.Windows.Forms.CheckBox checkBoxDeleteEmptyFolders;
-        private System.Windows.Forms.CheckBox checkBoxOpenStartMenuFolderAfterBackup;
+        private System.Windows.Forms.CheckBox checkBoxOpenStartMenuFolderAfterSort;
         private System.Windows.Forms.CheckBox checkBoxAutoBackupStartMenus;
         private System.Windows.Forms.CheckBox checkBoxOverwriteExistingShorctcuts;
         private System.Windows.Forms.GroupBox groupBoxOptions;
@@ -62,7 +62,7 @@ namespace StartMenuSorter
         	this.labelDescription = new System.Windows.Forms.Label();
         	this.groupBoxOptions = new System.Windows.Forms.GroupBox();
         	this.checkBoxDeleteEmptyFolders = new System.Windows.Forms.CheckBox();
-        	this.checkBoxOpenStartMenuFolderAfterBackup = new System.Windows.Forms.CheckBox();
+        	this.checkBoxOpenStartMenuFolderAfterSort = new System.Windows.Forms.CheckBox();
         	this.checkBoxAutoBackupStartMenus = new System.Windows.Forms.CheckBox();
         	this.checkBoxOverwriteExistingShorctcuts = new System.Windows.Forms.CheckBox();
         	this.toolTipMain = new System.Windows.Forms.ToolTip(this.components);
@@ -178,7 +178,7 @@ namespace StartMenuSorter
         	// 
         	this.groupBoxOptions.Controls.Add(this.pictureBoxWin10);
         	this.groupBoxOptions.Controls.Add(this.checkBoxDeleteEmptyFolders);
-        	this.groupBoxOptions.Controls.Add(this.checkBoxOpenStartMenuFolderAfterBackup);
+        	this.groupBoxOptions.Controls.Add(this.checkBoxOpenStartMenuFolderAfterSort);
         	this.groupBoxOptions.Controls.Add(this.checkBoxAutoBackupStartMenus);
         	this.groupBoxOptions.Controls.Add(this.checkBoxOverwriteExistingShorctcuts);
         	this.groupBoxOptions.Location = new System.Drawing.Point(12, 135);
@@ -199,16 +199,16 @@ namespace StartMenuSorter
         	"checked)");
         	this.checkBoxDeleteEmptyFolders.UseVisualStyleBackColor = true;
         	// 
-        	// checkBoxOpenStartMenuFolderAfterBackup
+        	// checkBoxOpenStartMenuFolderAfterSort
         	// 
-        	this.checkBoxOpenStartMenuFolderAfterBackup.Location = new System.Drawing.Point(9, 49);
-        	this.checkBoxOpenStartMenuFolderAfterBackup.Name = "checkBoxOpenStartMenuFolderAfterBackup";
-        	this.checkBoxOpenStartMenuFolderAfterBackup.Size = new System.Drawing.Size(213, 24);
-        	this.checkBoxOpenStartMenuFolderAfterBackup.TabIndex = 1;
-        	this.checkBoxOpenStartMenuFolderAfterBackup.Text = "Open Start Menu Folder After Sort";
-        	this.toolTipMain.SetToolTip(this.checkBoxOpenStartMenuFolderAfterBackup, "Whether or not to open the sorted start menu in Windows Explorer after a sort. (" +
+        	this.checkBoxOpenStartMenuFolderAfterSort.Location = new System.Drawing.Point(9, 49);
+        	this.checkBoxOpenStartMenuFolderAfterSort.Name = "checkBoxOpenStartMenuFolderAfterSort";
+        	this.checkBoxOpenStartMenuFolderAfterSort.Size = new System.Drawing.Size(213, 24);
+        	this.checkBoxOpenStartMenuFolderAfterSort.TabIndex = 1;
+        	this.checkBoxOpenStartMenuFolderAfterSort.Text = "Open Start Menu Folder After Sort";
+        	this.toolTipMain.SetToolTip(this.checkBoxOpenStartMenuFolderAfterSort, "Whether or not to open the sorted start menu in Windows Explorer after a sort. (" +
         	"default: unchecked)");
-        	this.checkBoxOpenStartMenuFolderAfterBackup.UseVisualStyleBackColor = true;
+        	this.checkBoxOpenStartMenuFolderAfterSort.UseVisualStyleBackColor = true;
         	// 
         	// checkBoxAutoBackupStartMenus
         	// 

@@ -162,7 +162,7 @@ namespace StartMenuSorter
     void setOptionsFromSettingsFile()
     {
         checkBoxDeleteEmptyFolders.Checked = getSetting("DeleteEmptyFolders", checkBoxDeleteEmptyFolders.Checked);
-        checkBoxOpenStartMenuFolderAfterBackup.Checked = getSetting("OpenStartMenuFolderAfterSort", checkBoxOpenStartMenuFolderAfterBackup.Checked);
+        checkBoxOpenStartMenuFolderAfterSort.Checked = getSetting("OpenStartMenuFolderAfterSort", checkBoxOpenStartMenuFolderAfterSort.Checked);
         checkBoxOverwriteExistingShorctcuts.Checked = getSetting("OverwriteExistingNestedShortcuts", checkBoxOverwriteExistingShorctcuts.Checked);
         isGamer = getSetting("IsGamer", isGamer);
         isDeveloper = getSetting("IsDeveloper", isDeveloper);
@@ -631,7 +631,7 @@ namespace StartMenuSorter
     {
         createFolders(true);
         moveUserStartMenuFolders();
-        if (checkBoxOpenStartMenuFolderAfterBackup.Checked == true)
+        if (checkBoxOpenStartMenuFolderAfterSort.Checked == true)
         {
             System.Diagnostics.Process.Start(userStartMenuFolder + "\\" + "Programs\\"); 
         }
@@ -647,7 +647,7 @@ namespace StartMenuSorter
     {
         createFolders(false);
         moveAllUsersStartMenuFolders();
-        if (checkBoxOpenStartMenuFolderAfterBackup.Checked == true)
+        if (checkBoxOpenStartMenuFolderAfterSort.Checked == true)
         {
             System.Diagnostics.Process.Start(allUsersStartMenuFolder + "\\" + "Programs\\"); 
         }
