@@ -6,7 +6,7 @@ namespace StartMenuSorter
         /// Designer variable used to keep track of non-visual components.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Button buttonSubmitNewProgram;
+        private System.Windows.Forms.Button buttonListSupportedPrograms;
         private System.Windows.Forms.OpenFileDialog openFileDialogRestoreBackup;
         private System.Windows.Forms.Button buttonRestoreStartMenu;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialogBackupFolder;
@@ -73,7 +73,7 @@ namespace StartMenuSorter
         	this.buttonChangeBackupFolder = new System.Windows.Forms.Button();
         	this.folderBrowserDialogBackupFolder = new System.Windows.Forms.FolderBrowserDialog();
         	this.openFileDialogRestoreBackup = new System.Windows.Forms.OpenFileDialog();
-        	this.buttonSubmitNewProgram = new System.Windows.Forms.Button();
+        	this.buttonListSupportedPrograms = new System.Windows.Forms.Button();
         	this.label1 = new System.Windows.Forms.Label();
         	this.pictureBoxWin10 = new System.Windows.Forms.PictureBox();
         	this.groupBoxOptions.SuspendLayout();
@@ -312,16 +312,16 @@ namespace StartMenuSorter
         	this.openFileDialogRestoreBackup.Filter = "Start Menu Backups|*.zip";
         	this.openFileDialogRestoreBackup.InitialDirectory = "C:\\Backups";
         	// 
-        	// buttonSubmitNewProgram
+        	// buttonListSupportedPrograms
         	// 
-        	this.buttonSubmitNewProgram.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        	this.buttonSubmitNewProgram.Location = new System.Drawing.Point(12, 91);
-        	this.buttonSubmitNewProgram.Name = "buttonSubmitNewProgram";
-        	this.buttonSubmitNewProgram.Size = new System.Drawing.Size(293, 38);
-        	this.buttonSubmitNewProgram.TabIndex = 1;
-        	this.buttonSubmitNewProgram.Text = "&List Supported Programs..";
-        	this.buttonSubmitNewProgram.UseVisualStyleBackColor = true;
-        	this.buttonSubmitNewProgram.Click += new System.EventHandler(this.ButtonSubmitNewProgramClick);
+        	this.buttonListSupportedPrograms.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        	this.buttonListSupportedPrograms.Location = new System.Drawing.Point(12, 91);
+        	this.buttonListSupportedPrograms.Name = "buttonListSupportedPrograms";
+        	this.buttonListSupportedPrograms.Size = new System.Drawing.Size(293, 38);
+        	this.buttonListSupportedPrograms.TabIndex = 1;
+        	this.buttonListSupportedPrograms.Text = "&List Supported Programs..";
+        	this.buttonListSupportedPrograms.UseVisualStyleBackColor = true;
+        	this.buttonListSupportedPrograms.Click += new System.EventHandler(this.ButtonListSupportedProgramsClick);
         	// 
         	// label1
         	// 
@@ -352,7 +352,7 @@ namespace StartMenuSorter
         	this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         	this.ClientSize = new System.Drawing.Size(589, 494);
         	this.Controls.Add(this.label1);
-        	this.Controls.Add(this.buttonSubmitNewProgram);
+        	this.Controls.Add(this.buttonListSupportedPrograms);
         	this.Controls.Add(this.panelBottom);
         	this.Controls.Add(this.pictureBox1);
         	this.Controls.Add(this.groupBoxOptions);

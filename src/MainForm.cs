@@ -784,7 +784,7 @@ namespace StartMenuSorter
 
 
 
-    void ButtonSubmitNewProgramClick(object sender, EventArgs e)
+    void ButtonListSupportedProgramsClick(object sender, EventArgs e)
     {
         SupportedListForm SupportedListForm = new SupportedListForm();
         SupportedListForm.ShowDialog();

@@ -265,7 +265,7 @@ namespace StartMenuSorter.Tests
             start();
             var categories = new List<string>();
             var programs = new Dictionary<string, List<string>>();
-            click("buttonSubmitNewProgram", dialog => {
+            click("buttonListSupportedPrograms", dialog => {
                 foreach (TreeNode category in dialog.Controls.OfType<TreeView>().Single().Nodes)
                 {
                     categories.Add(category.Text);
