@@ -501,10 +501,10 @@ namespace StartMenuSorter
     /// </summary>
     void moveShorcutLinkRules(String startMenu)
     {
-        LinkRule folderRuleSetup = new LinkRule();
+        LinkRule linkRuleSetup = new LinkRule();
 
         categoryFolder = "Utilities";
-        String[] linkUtilitiesRules = folderRuleSetup.getLinkRules(categoryFolder);
+        String[] linkUtilitiesRules = linkRuleSetup.getLinkRules(categoryFolder);
         
         foreach (var program in linkUtilitiesRules ) {
             moveProgramShorcutInStartMenu(startMenu + @"\" + program + ".lnk", 
@@ -514,7 +514,7 @@ namespace StartMenuSorter
         
         
         categoryFolder = "Maintenance";
-        String[] linkMaintenanceRules = folderRuleSetup.getLinkRules(categoryFolder);
+        String[] linkMaintenanceRules = linkRuleSetup.getLinkRules(categoryFolder);
         
         foreach (var program in linkMaintenanceRules ) {
             moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
@@ -523,7 +523,7 @@ namespace StartMenuSorter
     
 
         categoryFolder = "Multimedia";
-        String[] linkMultimediaRules = folderRuleSetup.getLinkRules(categoryFolder);
+        String[] linkMultimediaRules = linkRuleSetup.getLinkRules(categoryFolder);
         
         foreach (var program in linkMultimediaRules ) {
             moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
@@ -532,7 +532,7 @@ namespace StartMenuSorter
     
 
         categoryFolder = "Browsers";
-        String[] linkBrowsersRules = folderRuleSetup.getLinkRules(categoryFolder);
+        String[] linkBrowsersRules = linkRuleSetup.getLinkRules(categoryFolder);
         
         foreach (var program in linkBrowsersRules ) {
             moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
@@ -541,7 +541,7 @@ namespace StartMenuSorter
     
         
         categoryFolder = "Email";
-        String[] linkEmailRules = folderRuleSetup.getLinkRules(categoryFolder);
+        String[] linkEmailRules = linkRuleSetup.getLinkRules(categoryFolder);
         
         foreach (var program in linkEmailRules ) {
             moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
@@ -552,7 +552,7 @@ namespace StartMenuSorter
         if (isAdministrator())
         {
             categoryFolder = "Administration";
-            String[] linkAdministrationRules = folderRuleSetup.getLinkRules(categoryFolder);
+            String[] linkAdministrationRules = linkRuleSetup.getLinkRules(categoryFolder);
             
             foreach (var program in linkAdministrationRules ) {
                 moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
@@ -564,7 +564,7 @@ namespace StartMenuSorter
         if (isDeveloper == true)
         {
             categoryFolder = "Development";
-            String[] linkDevelopmentRules = folderRuleSetup.getLinkRules(categoryFolder);
+            String[] linkDevelopmentRules = linkRuleSetup.getLinkRules(categoryFolder);
             
             foreach (var program in linkDevelopmentRules ) {
                 moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
@@ -576,7 +576,7 @@ namespace StartMenuSorter
         if (isGamer == true)
         {
             categoryFolder = "Games";
-            String[] linkGamesRules = folderRuleSetup.getLinkRules(categoryFolder);
+            String[] linkGamesRules = linkRuleSetup.getLinkRules(categoryFolder);
             
             foreach (var program in linkGamesRules ) {
                 moveProgramShorcutInStartMenu(startMenu + @"\"  + program + ".lnk", 
