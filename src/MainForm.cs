@@ -394,19 +394,19 @@ namespace StartMenuSorter
     /// the destination's place, removes the source and keeps no backup copy, yet still returns
     /// false.
     /// </summary>
-    Boolean moveProgramShorcutInStartMenu(String sourceShortcutPath, String destinationFolder)
+    Boolean moveProgramShorcutInStartMenu(String sourceShortcutPath, String destinationShortcutPath)
     {
-        if (File.Exists(sourceShortcutPath) && !File.Exists(destinationFolder))
+        if (File.Exists(sourceShortcutPath) && !File.Exists(destinationShortcutPath))
         {
 
-            File.Move(sourceShortcutPath, destinationFolder);
+            File.Move(sourceShortcutPath, destinationShortcutPath);
             
         }
         else if (checkBoxOverwriteExistingShorctcuts.Checked == true)
         {
-            if (File.Exists(destinationFolder) && File.Exists(sourceShortcutPath))
+            if (File.Exists(destinationShortcutPath) && File.Exists(sourceShortcutPath))
             {
-                File.Replace(sourceShortcutPath, destinationFolder, null);
+                File.Replace(sourceShortcutPath, destinationShortcutPath, null);
             }
             return false;
         } 
