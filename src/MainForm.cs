@@ -235,9 +235,9 @@ namespace StartMenuSorter
     /// under Programs. They must exist before the moves, because Directory.Move and File.Move both
     /// need the destination's parent.
     /// </summary>
-    void createFolders(Boolean folderstate)
+    void createFolders(Boolean currentUser)
     {
-        if (folderstate == true) //Sorts Current User's Start Menu folders
+        if (currentUser == true) //Sorts Current User's Start Menu folders
         {
             //add categories here then below in their respective forms to have new folders in the sorted start menu
             createFolderIfItDoesNotExist(userStartMenuFolder + "\\Programs\\" + "Multimedia"); 
@@ -263,7 +263,7 @@ namespace StartMenuSorter
             }
         }
         
-        if (folderstate == false) //sort Start Menu For all Users
+        if (currentUser == false) //sort Start Menu For all Users
         {
             //add categories here then below in their respective forms to have new folders in the sorted start menu
             createFolderIfItDoesNotExist(allUsersStartMenuFolder + "\\Programs\\" + "Multimedia"); 
