@@ -206,26 +206,22 @@ namespace StartMenuSorter
         int shortcutCount = 0;
         
         //counts .lnk shortcuts in current user's start menu folder
-        shortcutCount = (Directory.EnumerateFiles(userStartMenuFolder,
+        shortcutCount = Directory.EnumerateFiles(userStartMenuFolder,
                                                   "*.lnk",
-                                                  SearchOption.AllDirectories)
-                                                  .Select(file => file)).Count();
+                                                  SearchOption.AllDirectories).Count();
         
-        shortcutCount += (Directory.EnumerateFiles(userStartMenuFolder,
+        shortcutCount += Directory.EnumerateFiles(userStartMenuFolder,
                                                   "*.url",
-                                                  SearchOption.AllDirectories)
-                                                  .Select(file => file)).Count();
+                                                  SearchOption.AllDirectories).Count();
                                                       
         //counts .lnk shortcuts in all users start menu folder
-        shortcutCount += (Directory.EnumerateFiles(allUsersStartMenuFolder,
+        shortcutCount += Directory.EnumerateFiles(allUsersStartMenuFolder,
                                                   "*.lnk",
-                                                  SearchOption.AllDirectories)
-                                                  .Select(file => file)).Count();
+                                                  SearchOption.AllDirectories).Count();
         
-        shortcutCount += (Directory.EnumerateFiles(allUsersStartMenuFolder,
+        shortcutCount += Directory.EnumerateFiles(allUsersStartMenuFolder,
                                                   "*.url",
-                                                  SearchOption.AllDirectories)
-                                                  .Select(file => file)).Count();
+                                                  SearchOption.AllDirectories).Count();
         
         return shortcutCount;
     }
