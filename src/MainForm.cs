@@ -31,9 +31,6 @@ namespace StartMenuSorter
 			
 	         this.Text = "Start Menu Sorter " + "1.3";
 	         
-	         String WindowsVersion = Environment.OSVersion.Version.ToString();
-	         WindowsVersion = WindowsVersion.Substring(0, 3);
-	         
 	         // The all-users label keeps this notice because setInfoLabels appends the folder path
 	         // only for administrators.
 	         if (!isAdministrator())
